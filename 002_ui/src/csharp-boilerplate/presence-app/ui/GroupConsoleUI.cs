@@ -1,13 +1,13 @@
 using System;
 using domain;
+using presence.domain.UseCase;
 
 namespace presence.ui
 {
-    public class GroupConsoleUI
+    public class GroupConsoleUI(GroupUseCase groupsBl)
     {
         public void DisplayAllGroups()
         {
-            Functions groupsBl = new Functions();
             var allGroups = groupsBl.GetAllGroups();
 
             Console.ForegroundColor = ConsoleColor.DarkGreen;

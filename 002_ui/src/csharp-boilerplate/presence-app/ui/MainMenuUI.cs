@@ -1,8 +1,9 @@
 using System;
+using presence.domain.UseCase;
 
 namespace presence.ui
 {
-    public class MainMenuUI
+    public class MainMenuUI(UserUseCase user, GroupUseCase groupsBl, PresenceConsoleUI presenceConsoleUI)
     {
         public void DisplayMenu()
         {
@@ -20,6 +21,7 @@ namespace presence.ui
             Console.WriteLine("10. Add presence");
             Console.WriteLine("11. Get presence by group id");
             Console.WriteLine("12. Get presence by group id and date");
+            Console.WriteLine("13. Export presence to Excel");
 
             Console.Write("\nEnter your Selection: ");
             string input = Console.ReadLine();
@@ -29,7 +31,7 @@ namespace presence.ui
             {
                 case 1:
                     Console.Clear();
-                    UserConsoleUI userConsoleUI = new UserConsoleUI();
+                    UserConsoleUI userConsoleUI = new UserConsoleUI(user);
                     userConsoleUI.DisplayAllUsers();
                     break;
                 case 2:
@@ -37,8 +39,38 @@ namespace presence.ui
                     Console.Write("\nEnter User Id: ");
                     string userId = Console.ReadLine();
 
-                    userConsoleUI = new UserConsoleUI();
+                    userConsoleUI = new UserConsoleUI(user);
                     userConsoleUI.GetUserById(userId);
+                    break;
+                case 5:
+                    Console.Clear();
+                    Console.Write("\nEnter User Id: ");
+                    userId = Console.ReadLine();
+
+                    userConsoleUI = new UserConsoleUI(user);
+                    userConsoleUI.RemoveUserById(userId);
+                    break;
+                case 6:
+                    Console.Clear();
+                    new GroupConsoleUI(groupsBl).DisplayAllGroups();
+                    break;
+                case 10:
+                    Console.Clear();
+                    Console.Write("\nEnter first class number: ");
+                    string firstClass = Console.ReadLine();
+                    Console.Write("Enter last class number: ");
+                    string lastClass = Console.ReadLine();
+                    Console.Write("Enter Group Id: ");
+                    string groupId = Console.ReadLine();
+                    Console.Write("Enter date (yyyy-MM-dd): ");
+                    presenceConsoleUI.GenerateWeeklyPresence(firstClass, lastClass, groupId, Console.ReadLine());
+                    break;
+                case 13:
+                    Console.Clear();
+                    Console.Write("\nEnter Group Id: ");
+                    groupId = Console.ReadLine();
+                    Console.Write("Enter file path: ");
+                    presenceConsoleUI.ExportPresenceToExcel(groupId, Console.ReadLine());
                     break;
                 default:
                     break;

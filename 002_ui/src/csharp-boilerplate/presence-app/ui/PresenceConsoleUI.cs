@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using domain;
 using presence.domain;
+using presence.domain.UseCase;
 
 namespace presence.ui
 {
-    public class PresenceConsoleUI
+    public class PresenceConsoleUI(PresenceUseCase classBl)
     {
         public void GenerateWeeklyPresence(string firstClass, string lastClass, string groupId, string date)
         {
-            var classBl = new ClassBl();
-
             Console.ForegroundColor = ConsoleColor.DarkGreen;
             var result = classBl.AddPresenceForWeek(firstClass, lastClass, groupId, date);
 
@@ -23,7 +22,7 @@ namespace presence.ui
                 foreach (var result2 in weekDay.Value)
                 {
                     count++;
-                    Console.WriteLine($@"{count,-3} {result2.Value,-16} {result2.Key}");
+                    Console.WriteLine($@"{count,-3} {result2.Key,-16} {result2.Value}");
                 }
                 Console.WriteLine();
             }
@@ -31,10 +30,9 @@ namespace presence.ui
 
         public void ExportPresenceToExcel(string groupId, string filePath)
         {
-            var classBl = new ClassBl();
             var date = DateTime.Now.ToString("yyyy-MM-dd");
             var startTime = TimeSpan.FromHours(9);
-            Dictionary<string, Dictionary<string, string>> weeklyResults = new Dictionary<string, Dictionary<string, string>>();
+            Dictionary<string, Dictionary<string, string>> weeklyResults = classBl.GetPresenceByGroup(groupId);
 
             classBl.ExportWeeklyPresenceToExcel(filePath, date, startTime, weeklyResults);
         }

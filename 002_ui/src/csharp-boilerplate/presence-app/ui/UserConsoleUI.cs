@@ -1,16 +1,22 @@
 using System;
 using domain;
+using presence.domain.UseCase;
 
 namespace presence.ui
 {
-    public class UserConsoleUI
+    public class UserConsoleUI(UserUseCase user)
     {
         public void RemoveUserById(string userId)
-        {}
+        {
+            Console.ForegroundColor = ConsoleColor.DarkGreen;
+            if(user.RemoveUserById(userId))
+                Console.Write($"\nUser {userId} deleted!");
+            else
+                Console.Write($"\nNo users found!");
+        }
 
         public void DisplayAllUsers()
         {
-            Functions user = new Functions();
             var allUsers = user.GetAllUsers();
             Console.ForegroundColor = ConsoleColor.DarkGreen;
             if(allUsers.Count > 0)
@@ -30,7 +36,6 @@ namespace presence.ui
 
         public void GetUserById(string userId)
         {
-            Functions user = new Functions();
             var aUser = user.GetUserById(userId);
 
             Console.ForegroundColor = ConsoleColor.DarkGreen;

@@ -1,0 +1,9 @@
+using domain;
+
+namespace presence.data.Repository
+{
+    public interface IGroupRepository
+    {
+        List<Group> GetAllGroups();
+    }
+}
