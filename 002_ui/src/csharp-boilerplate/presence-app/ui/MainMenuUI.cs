@@ -44,11 +44,7 @@ namespace presence.ui
                     break;
                 case 5:
                     Console.Clear();
-                    Console.Write("\nEnter User Id: ");
-                    userId = Console.ReadLine();
-
-                    userConsoleUI = new UserConsoleUI(user);
-                    userConsoleUI.RemoveUserById(userId);
+                    new UserConsoleUI(user).RemoveUserById(Ask("\nEnter User Id: "));
                     break;
                 case 6:
                     Console.Clear();
@@ -56,26 +52,22 @@ namespace presence.ui
                     break;
                 case 10:
                     Console.Clear();
-                    Console.Write("\nEnter first class number: ");
-                    string firstClass = Console.ReadLine();
-                    Console.Write("Enter last class number: ");
-                    string lastClass = Console.ReadLine();
-                    Console.Write("Enter Group Id: ");
-                    string groupId = Console.ReadLine();
-                    Console.Write("Enter date (yyyy-MM-dd): ");
-                    presenceConsoleUI.GenerateWeeklyPresence(firstClass, lastClass, groupId, Console.ReadLine());
+                    presenceConsoleUI.GenerateWeeklyPresence(Ask("\nEnter first class number: "), Ask("Enter last class number: "), Ask("Enter Group Id: "), Ask("Enter date (yyyy-MM-dd): "));
                     break;
                 case 13:
                     Console.Clear();
-                    Console.Write("\nEnter Group Id: ");
-                    groupId = Console.ReadLine();
-                    Console.Write("Enter file path: ");
-                    presenceConsoleUI.ExportPresenceToExcel(groupId, Console.ReadLine());
+                    presenceConsoleUI.ExportPresenceToExcel(Ask("\nEnter Group Id: "), Ask("Enter file path: "));
                     break;
                 default:
                     break;
             }
             Console.ReadKey();
+        }
+
+        static string Ask(string prompt)
+        {
+            Console.Write(prompt);
+            return Console.ReadLine();
         }
     }
 }

@@ -4,6 +4,12 @@ using presence.data.RemoteData.RemoteDataBase;
 
 namespace presence.data.Repository
 {
+    public interface IPresenceRepository
+    {
+        void AddPresences(List<Presence> presences);
+        List<Presence> GetPresenceByGroup(Guid groupId);
+    }
+
     public class SQLPresenceRepositoryImpl(RemoteDataBaseContext context) : IPresenceRepository
     {
         public void AddPresences(List<Presence> presences)

@@ -4,6 +4,13 @@ using presence.data.RemoteData.RemoteDataBase;
 
 namespace presence.data.Repository
 {
+    public interface IUserRepository
+    {
+        List<User> GetAllUsers();
+        User GetUserById(Guid id);
+        bool RemoveUserById(Guid id);
+    }
+
     public class SQLUserRepositoryImpl(RemoteDataBaseContext context) : IUserRepository
     {
         public List<User> GetAllUsers() => context.Users.ToList();

@@ -8,21 +8,17 @@ namespace presence.domain.UseCase
     {
         public Dictionary<string, Dictionary<string, string>> AddPresenceForWeek(string firstClass, string lastClass, string groupId, string date)
         {
-            Guid.TryParse(groupId, out var id);
-            var groupUsers = users.GetAllUsers().Where(u => u.GroupId == id).ToList();
+            var groupUsers = Guid.TryParse(groupId, out var id) ? users.GetAllUsers().Where(u => u.GroupId == id).ToList() : [];
             var added = new List<Presence>();
-            for (var day = DateOnly.Parse(date); day < DateOnly.Parse(date).AddDays(7); day = day.AddDays(1))
+            for (var day = 0; day < 7; day++)
                 for (var number = int.Parse(firstClass); number <= int.Parse(lastClass); number++)
-                    added.AddRange(groupUsers.Select(user => new Presence { User = user, Date = day, ClassNumber = number, IsAttendance = true }));
+                    added.AddRange(groupUsers.Select(user => new Presence { User = user, Date = DateOnly.Parse(date).AddDays(day), ClassNumber = number, IsAttendance = true }));
             presences.AddPresences(added);
             return ToWeeklyResults(added);
         }
 
-        public Dictionary<string, Dictionary<string, string>> GetPresenceByGroup(string groupId)
-        {
-            Guid.TryParse(groupId, out var id);
-            return ToWeeklyResults(presences.GetPresenceByGroup(id));
-        }
+        public Dictionary<string, Dictionary<string, string>> GetPresenceByGroup(string groupId) =>
+            ToWeeklyResults(Guid.TryParse(groupId, out var id) ? presences.GetPresenceByGroup(id) : []);
 
         public void ExportWeeklyPresenceToExcel(string filePath, string date, TimeSpan startTime, Dictionary<string, Dictionary<string, string>> weeklyResults)
         {

@@ -1,9 +1,0 @@
-using domain;
-
-namespace presence.data.Repository
-{
-    public interface IGroupRepository
-    {
-        List<Group> GetAllGroups();
-    }
-}
