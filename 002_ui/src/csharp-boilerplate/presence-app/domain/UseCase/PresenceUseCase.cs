@@ -9,10 +9,11 @@ namespace presence.domain.UseCase
         public Dictionary<string, Dictionary<string, string>> AddPresenceForWeek(string firstClass, string lastClass, string groupId, string date)
         {
             var groupUsers = Guid.TryParse(groupId, out var id) ? users.GetAllUsers().Where(u => u.GroupId == id).ToList() : [];
+            var start = DateOnly.Parse(date);
             var added = new List<Presence>();
             for (var day = 0; day < 7; day++)
                 for (var number = int.Parse(firstClass); number <= int.Parse(lastClass); number++)
-                    added.AddRange(groupUsers.Select(user => new Presence { User = user, Date = DateOnly.Parse(date).AddDays(day), ClassNumber = number, IsAttendance = true }));
+                    added.AddRange(groupUsers.Select(user => new Presence { User = user, Date = start.AddDays(day), ClassNumber = number, IsAttendance = true }));
             presences.AddPresences(added);
             return ToWeeklyResults(added);
         }
