@@ -29,6 +29,8 @@ namespace presence.ui
 
             switch (selection)
             {
+                case 0:
+                    return;
                 case 1:
                     Console.Clear();
                     UserConsoleUI userConsoleUI = new UserConsoleUI(user);
@@ -62,6 +64,7 @@ namespace presence.ui
                     break;
             }
             Console.ReadKey();
+            DisplayMenu();
         }
 
         static string Ask(string prompt)
